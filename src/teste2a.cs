@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using System;
+using System.Linq;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Progress test screen. Accepts the letters A to L one at a time and records a value once all
+/// twelve are given.
+/// </summary>
+public class teste2a : MonoBehaviour
+{
+    public InputField iField;
+    public Button BtnVolta;
+    public Button BtnProxima;
+    public GameObject SetaOK;
+    public GameObject wrong;
+    public int tamanho;
+    public int pontos1 = 0;
+    private int terminou = 0;
+
+    public Text respostas1;
+    public Text respostas2;
+    public Text respostas3;
+    public Text respostas4;
+    public Text respostas5;
+    public Text respostas6;
+    public Text respostas7;
+    public Text respostas8;
+    public Text respostas9;
+    public Text respostas10;
+    public Text respostas11;
+    public Text respostas12;
+
+
+    private List<string> ListaDePalavras = new List<string>();
+    private List<string> resultadoLista = new List<string>();
+
+    void Start()
+    {
+        pontos1 = 0;
+        SetaOK.SetActive(false);
+        wrong.SetActive(false);
+        BtnVolta.interactable = true;
+        BtnProxima.interactable = false;
+        // Twelve single-letter entries. Matches are removed, so pontos1 reaches 12 only after each
+        // letter has been matched once.
+        ListaDePalavras.Add("A");
+        ListaDePalavras.Add("B");
+        ListaDePalavras.Add("C");
+        ListaDePalavras.Add("D");
+        ListaDePalavras.Add("E");
+        ListaDePalavras.Add("F");
+        ListaDePalavras.Add("G");
+        ListaDePalavras.Add("H");
+        ListaDePalavras.Add("I");
+        ListaDePalavras.Add("J");
+        ListaDePalavras.Add("K");
+        ListaDePalavras.Add("L");
+
+
+         
+    }
+
+    public void MyFunction()
+    {
+
+        // Unlike the quiz stage, no trailing characters are trimmed, so "A " does not match.
+        if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+        {
+            iField.GetComponent<InputField>();
+            ListaDePalavras.Remove(iField.text.ToUpper());
+
+            resultadoLista.Add(iField.text.ToUpper());
+            pontos1++;
+
+            // Print the list.
+            respostas1.text = resultadoLista[0];
+            respostas2.text = resultadoLista[1];
+            respostas3.text = resultadoLista[2];
+            respostas4.text = resultadoLista[3];
+            respostas5.text = resultadoLista[4];
+            respostas6.text = resultadoLista[5];
+            respostas7.text = resultadoLista[6];
+            respostas8.text = resultadoLista[7];
+            respostas9.text = resultadoLista[8];
+            respostas10.text = resultadoLista[9];
+            respostas11.text = resultadoLista[10];
+            respostas12.text = resultadoLista[11];
+            SetaOK.SetActive(true);
+            wrong.SetActive(false);
+        }
+        else
+        {
+            wrong.SetActive(true);
+        }
+    }
+
+
+
+
+    void Update()
+    {
+
+        // Runs every frame once the count hits 12, rewriting "Ptas" with 28 each time.
+        if (pontos1 == 12)
+        {
+            PlayerPrefs.SetInt("Ptas", 28);
+        }
+    }
+}
