@@ -58,8 +58,6 @@ public class localizations : MonoBehaviour
         {
             
             linguaEdificuldade = 3;
-            // Appends the list again on every choice, so the options grow with each change.
-            DropdownDIF.AddOptions(dificuldadeEN);
             BtnPlay.gameObject.SetActive(true);
             
             
@@ -68,7 +66,6 @@ public class localizations : MonoBehaviour
         {
            
             linguaEdificuldade = 4;
-            DropdownDIF.AddOptions(dificuldadePT);
             BtnPlay.gameObject.SetActive(true);
         }
                 

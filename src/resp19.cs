@@ -233,21 +233,12 @@ public class resp19 : MonoBehaviour
 
 
             // Each box shows the accepted word at its index, in the order the words were typed.
-            respostas1.text = resultadoLista[0];
-            respostas2.text = resultadoLista[1];
-            respostas3.text = resultadoLista[2];
-            respostas4.text = resultadoLista[3];
-            respostas5.text = resultadoLista[4];
-            respostas6.text = resultadoLista[5];
-            respostas7.text = resultadoLista[6];
-            respostas8.text = resultadoLista[7];
-            respostas9.text = resultadoLista[8];
-            respostas10.text = resultadoLista[9];
-            respostas11.text = resultadoLista[10];
-            respostas12.text = resultadoLista[11];
-            respostas13.text = resultadoLista[12];
-            respostas14.text = resultadoLista[13];
-            respostas15.text = resultadoLista[14];
+            Text[] camposResposta = { respostas1, respostas2, respostas3, respostas4, respostas5, respostas6, respostas7, respostas8,
+                respostas9, respostas10, respostas11, respostas12, respostas13, respostas14, respostas15 };
+            for (int i = 0; i < camposResposta.Length && i < resultadoLista.Count; i++)
+            {
+                camposResposta[i].text = resultadoLista[i];
+            }
         }
         else
         {

@@ -223,7 +223,7 @@ public class resp6 : MonoBehaviour
         // text from the last frame, for example "01 : 07 ".
         tempoFinal = time;
 
-        timerText6.color = Color.white;
+        timerText6.color = Color.yellow;
 
         PlayerPrefs.SetString("tempoProv6", timerText6.text);
     }
