@@ -131,12 +131,13 @@ public class Scene
 
     void Enviar(string metodo, string arg)
     {
-        var alvos = scripts.Where(s => s.GetType().GetMethod(metodo, evento) != null).ToList();
+        var alvos = scripts.Select(s => (script: s, metodo: s.GetType().GetMethod(metodo, evento)))
+            .Where(a => a.metodo != null).ToList();
         if (alvos.Count == 0)
             Log.Add("no script in the scene has " + metodo);
-        foreach (var script in alvos)
+        foreach (var (script, info) in alvos)
         {
-            var parametros = script.GetType().GetMethod(metodo, evento).GetParameters();
+            var parametros = info.GetParameters();
             object[] args;
             try
             {
@@ -147,15 +148,18 @@ public class Scene
                 Log.Add(metodo + " takes " + parametros[0].ParameterType.Name + ": " + e.Message);
                 continue;
             }
-            Chamar(script, metodo, args);
+            Invocar(script, info, args);
         }
     }
 
-    void Chamar(MonoBehaviour script, string metodo, params object[] args)
+    void Chamar(MonoBehaviour script, string metodo) =>
+        Invocar(script, script.GetType().GetMethod(metodo, instancia));
+
+    void Invocar(MonoBehaviour script, MethodInfo metodo, params object[] args)
     {
         try
         {
-            script.GetType().GetMethod(metodo, instancia)?.Invoke(script, args);
+            metodo?.Invoke(script, args);
         }
         catch (TargetInvocationException e)
         {
