@@ -16,8 +16,7 @@ public class adMobControler : MonoBehaviour
 
 	void Start()
 	{
-		// A second copy destroys its GameObject here, but Destroy only takes effect at the end of
-		// the frame, so the ad requests below still run for that copy.
+		// A second copy destroys its GameObject and requests no ads.
 		if (instance == null)
 		{
 			instance = this;
@@ -26,10 +25,10 @@ public class adMobControler : MonoBehaviour
 		else
 		{
 			Destroy(this.gameObject);
+			return;
 		}
 
-		// Requests the banner and then the interstitial on every Start, including the Start of a
-		// copy being destroyed.
+		// Requests the banner and then the interstitial once, for the kept copy.
 		Admob.RequestBanner();
 		DontDestroyOnLoad(this.gameObject);
 

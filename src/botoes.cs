@@ -33,6 +33,7 @@ public class botoes : MonoBehaviour
         {
             textoReset.text = " RESET RISULTATO";
             textoVoltar.text = "TORNARE";
+            textoProxima.text = "PROSSIMA PAGINA";
         }
     }
 

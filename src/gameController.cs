@@ -14,9 +14,8 @@ public class gameController : MonoBehaviour
 
     private void Awake()
     {
-        // The int overload of Random.Range excludes the max, so the secret is 0 to 49 even though
-        // the prompt says up to 50.
-        num = (Random.Range(0, 50));
+        // The int overload of Random.Range excludes the max, so 51 gives the 0 to 50 of the prompt.
+        num = (Random.Range(0, 51));
         text.text = " Escolha um numero entre 0 e 50";
     }
 

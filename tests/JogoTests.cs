@@ -197,7 +197,8 @@ public class JogoTests
         Assert.Contains("ad: interstitial YOUR_AD_UNIT_ID loaded", saida);
         var primeiro = cena.Get<adMobControler>("adMobControler");
 
-        Run("load adMobControler gameController");
+        // The copy in the new scene goes without asking for ads again.
+        Assert.DoesNotContain("ad:", Console_("load adMobControler gameController"));
         Assert.Contains("adMobControler: destroyed", cena.Log);
         Assert.Same(primeiro, cena.Get<adMobControler>("adMobControler"));
     }
@@ -216,7 +217,7 @@ public class JogoTests
     {
         Run("load gameController");
         var texto = cena.Get<Text>("gameController.text");
-        int menor = 0, maior = 49;
+        int menor = 0, maior = 50;
         for (int i = 0; i < 6 && !texto.text.Contains("acertou"); i++)
         {
             var palpite = (menor + maior) / 2;
