@@ -189,7 +189,9 @@ public class resp1 : MonoBehaviour
 	public void pegaResposta()
 	{
 		//trim retira caractere no final da frase
-		iField.text = iField.text.TrimEnd('s', ' ', 'S');
+		iField.text = iField.text.TrimEnd(' ');
+		if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+			iField.text = iField.text.TrimEnd('s', ' ', 'S');
 
 		//verifica se a palavra utilizada está em OrdinalIgnoreCase(maiuscula e minuscula)
 		if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
@@ -199,10 +201,10 @@ public class resp1 : MonoBehaviour
 			iField.GetComponent<InputField>();
 			// Stores the uppercased form. Remove is case-sensitive, so it only deletes an entry
 			// whose case matches the uppercased input; all listed words are already uppercase.
-			resultadoLista.Add(iField.text.ToUpper());
+			resultadoLista.Add(iField.text.ToUpperInvariant());
 			// Removing the word stops a second entry of it from scoring again. Alternate spellings
 			// such as "JET SKI" and "JETSKI" are separate entries, so both still count.
-			ListaDePalavras.Remove(iField.text.ToUpper());
+			ListaDePalavras.Remove(iField.text.ToUpperInvariant());
 
 			pontos1 = pontos1 + 1;
 			wrong.SetActive(false);
@@ -300,10 +302,9 @@ public class resp1 : MonoBehaviour
 		{
 			time += Time.deltaTime;
 
-			// For example, time 125.7 gives minutes 2 and seconds 5.7, shown as "02 : 06" because
-			// the format rounds.
+			// For example, time 125.7 gives minutes 2 and seconds 5, shown as "02 : 05".
 			float minutos = Mathf.Floor(time / 60);
-			float segundos = time % 60;
+			float segundos = Mathf.Floor(time % 60);
 
 			timerText.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
 		}

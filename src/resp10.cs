@@ -95,8 +95,7 @@ public class resp10 : MonoBehaviour
     //Armazena as palavras que estão na fase em Inglês
 	void listaoDePlavrasEN()
 	{
-		// Only the first matching entry is removed per correct answer, so a repeated word in a
-		// list can be scored twice.
+		// A correct answer removes every matching entry, so a repeated word scores once.
 		ListaDePalavras.Add("MACARRONI");
 		ListaDePalavras.Add("PASTA");
 		ListaDePalavras.Add("SPAGHETTI");
@@ -156,7 +155,7 @@ public class resp10 : MonoBehaviour
 		ListaDePalavras.Add("CAFÉ");
 		ListaDePalavras.Add("PESTO");
 		ListaDePalavras.Add("TOMATE");
-		// "AZEITE" appears twice, so it can be scored twice.
+		// "AZEITE" appears twice, but it scores once.
 		ListaDePalavras.Add("AZEITE");
 		ListaDePalavras.Add("TOALHA XADREZ");
 		ListaDePalavras.Add("SUCO");
@@ -175,7 +174,9 @@ public class resp10 : MonoBehaviour
 	public void pegaResposta()
 	{
 		//Trim retira caractere no final da frase
-		iField.text = iField.text.TrimEnd('s', ' ', 'S');
+		iField.text = iField.text.TrimEnd(' ');
+		if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+			iField.text = iField.text.TrimEnd('s', ' ', 'S');
 
 		//Verifica se a palavra utilizada está em OrdinalIgnoreCase(maiuscula e minuscula)
 		if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
@@ -184,8 +185,8 @@ public class resp10 : MonoBehaviour
 
 			iField.GetComponent<InputField>();
 			// The case-sensitive Remove works because every list entry is stored in uppercase.
-			ListaDePalavras.Remove(iField.text.ToUpper());
-			resultadoLista.Add(iField.text.ToUpper());
+			ListaDePalavras.RemoveAll(p => p == iField.text.ToUpperInvariant());
+			resultadoLista.Add(iField.text.ToUpperInvariant());
 			pontos10 = pontos10 + 1;
 			iField.text = string.Empty;
 			wrong.SetActive(false);
@@ -273,7 +274,7 @@ public class resp10 : MonoBehaviour
 
 			// For example, 75.4 seconds gives "01 : 15".
 			float minutos = Mathf.Floor(time / 60);
-			float segundos = time % 60;
+			float segundos = Mathf.Floor(time % 60);
 
 			timerText10.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
 		}

@@ -187,15 +187,17 @@ public class resp11 : MonoBehaviour
         char[] ending = { 's', ' ', 'S' };
         // The trimmed text is written back into the field, so the player sees the trimmed form if
         // the answer is refused.
-        iField.text = iField.text.TrimEnd(ending);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(ending);
 
         if (ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase)) //se encontrou igual 
         {
             // Remove compares exactly, so this relies on every list entry being upper case. If the
             // upper-cased input differs from the stored entry, the word stays in the list and can
             // score again.
-            ListaDePalavras.Remove(iField.text.ToUpper()); // remove a palavra criada pelo usuario
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant()); // remove a palavra criada pelo usuario
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos11++; // adiciona ponto
             iField.text = string.Empty;
             wrong.SetActive(false);
@@ -290,11 +292,10 @@ public class resp11 : MonoBehaviour
         if (!pauseTimer)
         {
             // Counts up from zero at scene start and freezes once paused. With time at 125.7,
-            // minutos is 2 and segundos is 5.7, and {1:00} rounds that to "06". From 59.5 s the
-            // seconds show "60".
+            // minutos is 2 and segundos is 5, shown as "05".
             time += Time.deltaTime;
             float minutos = Mathf.Floor(time / 60);
-            float segundos = time % 60;
+            float segundos = Mathf.Floor(time % 60);
             timerText11.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
         }
     }

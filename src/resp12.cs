@@ -121,7 +121,7 @@ public class resp12 : MonoBehaviour
         ListaDePalavras.Add("SAUCE");
         ListaDePalavras.Add("DANCE");
         ListaDePalavras.Add("SNACK");
-        ListaDePalavras.Add("COFFE");
+        ListaDePalavras.Add("COFFEE");
         ListaDePalavras.Add("KEYBOARD");
         
     }
@@ -170,14 +170,16 @@ public class resp12 : MonoBehaviour
 
         // Trailing s, S and spaces are cut before the lookup, so "beers" matches "BEER".
         char[] ending = { 's', ' ', 'S' };
-        iField.text = iField.text.TrimEnd(ending);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(ending);
 
         if (ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase)) //se encontrou igual 
         {
             // Removal is by exact upper-case match, which stops a word from scoring twice only
             // when the stored entry is upper case.
-            ListaDePalavras.Remove(iField.text.ToUpper()); // remove a palavra criada pelo usuario
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant()); // remove a palavra criada pelo usuario
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos12++; // adiciona ponto
             iField.text = string.Empty;
             wrong.SetActive(false);
@@ -269,7 +271,7 @@ public class resp12 : MonoBehaviour
             // Elapsed seconds split into minutes and seconds. 75.2 s shows "01 : 15 ".
             time += Time.deltaTime;
             float minutos = Mathf.Floor(time / 60);
-            float segundos = time % 60;
+            float segundos = Mathf.Floor(time % 60);
             timerText12.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
         }
     }

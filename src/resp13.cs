@@ -167,13 +167,15 @@ public class resp13 : MonoBehaviour
 
         // Trims trailing s, S and spaces, so "trains" becomes "train".
         char[] ending = { 's', ' ', 'S' };
-        iField.text = iField.text.TrimEnd(ending);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(ending);
 
         if (ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase)) //se encontrou igual 
         {
             // Exact upper-case removal keeps a scored word from counting again.
-            ListaDePalavras.Remove(iField.text.ToUpper()); // remove a palavra criada pelo usuario
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant()); // remove a palavra criada pelo usuario
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos13++; // adiciona ponto
             iField.text = string.Empty;
             wrong.SetActive(false);
@@ -203,7 +205,7 @@ public class resp13 : MonoBehaviour
     }
 
     /// <summary>
-    /// Stores the displayed time string, rounded to whole seconds, as "tempoProv13", and colours
+    /// Stores the displayed time string, in whole seconds, as "tempoProv13", and colours
     /// the timer as finished.
     /// </summary>
     public void stopTimer()
@@ -265,7 +267,7 @@ public class resp13 : MonoBehaviour
             // With time at 61.4, the display reads "01 : 01 ".
             time += Time.deltaTime;
             float minutos = Mathf.Floor(time / 60);
-            float segundos = time % 60;
+            float segundos = Mathf.Floor(time % 60);
             timerText13.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
         }
     }

@@ -221,7 +221,9 @@ public class resp14 : MonoBehaviour
     {
         // Plurals are handled by trimming trailing s and space characters in any mix, so "Tigers "
         // becomes "TIGER". The trimmed text is written back into the field before it is checked.
-        iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' }); // para tratar plural
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' }); // para tratar plural
         // The match ignores case and compares ordinal code points, so "lion" matches LION but
         // "LEAO" does not match LEÃO.
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
@@ -229,8 +231,8 @@ public class resp14 : MonoBehaviour
             iField.GetComponent<InputField>();
             // The text is uppercased to match the uppercase stored entry, since Remove uses exact
             // comparison.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos14++;
             iField.text = string.Empty;
             wrong.SetActive(false);
@@ -307,14 +309,13 @@ public class resp14 : MonoBehaviour
             BtnProxima.interactable = true;
             PlayerPrefs.SetInt("terminouTemp14", 14);
         }
-        // Example: time 75.4 gives minutos 1 and segundos 15.4, shown as "01 : 15 " with the
-        // seconds rounded by the "00" format.
+        // Example: time 75.4 gives minutos 1 and segundos 15, shown as "01 : 15 ".
         if (!pauseTimer)
         {
             time += Time.deltaTime;
             // These locals hide the fields of the same names, so the fields are never written.
             float minutos = Mathf.Floor(time / 60);
-            float segundos = time % 60;
+            float segundos = Mathf.Floor(time % 60);
             timerText14.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
         }
     }

@@ -185,16 +185,18 @@ public class resp15 : MonoBehaviour
     /// </summary>
     public void pegaResposta()
     {
-        // Trailing s and space characters are cut before matching, so "Pens" becomes "PEN". Any
-        // word ending in s also loses those letters.
-        iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' }); // para tratar plural
+        // Trailing s and space characters are cut before matching, so "Pens" becomes "PEN". A
+        // listed word ending in s, such as FLOSS, keeps them.
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' }); // para tratar plural
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
             iField.GetComponent<InputField>();
             // The remove uses exact case, and the stored entries are uppercase, so the answer is
             // uppercased first.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos15++;
             iField.text = string.Empty;
             wrong.SetActive(false);
@@ -273,7 +275,7 @@ public class resp15 : MonoBehaviour
         {
             time += Time.deltaTime;
             float minutos = Mathf.Floor(time / 60);
-            float segundos = time % 60;
+            float segundos = Mathf.Floor(time % 60);
             timerText15.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
         }
     }

@@ -166,14 +166,16 @@ public class resp16 : MonoBehaviour
     {
         // Trims trailing s and space characters, so "Towels" becomes "TOWEL", and writes the
         // trimmed text back into the field.
-        iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' }); // para tratar plural
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' }); // para tratar plural
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
             iField.GetComponent<InputField>();
             // The stored entries are uppercase and Remove is case-sensitive, so the answer is
             // uppercased to match.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos16++;
             iField.text = string.Empty;
             wrong.SetActive(false);
@@ -249,7 +251,7 @@ public class resp16 : MonoBehaviour
             time += Time.deltaTime;
             // Example: time 59.2 shows "00 : 59 ".
             float minutos = Mathf.Floor(time / 60);
-            float segundos = time % 60;
+            float segundos = Mathf.Floor(time % 60);
             timerText16.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
         }
     }

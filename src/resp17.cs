@@ -76,7 +76,7 @@ public class resp17 : MonoBehaviour
 
     /// <summary>
     /// Words the player can still score. An accepted word is removed from here, so the same word is
-    /// not counted twice unless it is listed twice.
+    /// not counted twice, even when it is listed twice.
     /// </summary>
     List<string> ListaDePalavras = new List<string>();    //Lista de palavras possíveis
     /// <summary>
@@ -245,12 +245,14 @@ public class resp17 : MonoBehaviour
     /////Verifica se a palavra inserida faz parte da lista de palavras possíveis, se sim ela troca a posição dela de ListaDePalavras para resultadoLista.
     public void pegaResposta()
     {
-        // Trailing 's', 'S' and spaces are all stripped, in any order and any number. For example,
-        // "apples  " becomes "apple" and "glass" becomes "gla".
+        // Trailing 's', 'S' and spaces are all stripped, in any order and any number, unless the
+        // word is listed as typed. For example, "apples  " becomes "apple", "vitamins" stays.
         char[] charsToTrim = {'s',' ','S' };
         // The trimmed text is written back into the field, so a rejected word stays on screen
         // without its trailing s.
-        iField.text = iField.text.TrimEnd(charsToTrim);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(charsToTrim);
         
 
         // Comparação de maiúsculas e minúsculas
@@ -259,10 +261,9 @@ public class resp17 : MonoBehaviour
         {
             InputField inString = iField.GetComponent<InputField>();
 
-            // Remove takes out only the first equal entry. A word listed twice stays available
-            // once more.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            // Every equal entry is taken out, so a word listed twice does not score again.
+            ListaDePalavras.RemoveAll(p => p == iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             // Incremented before the boxes are filled. Update reads this count on the next frame
             // to decide whether the stage is done.
             pontos17++;
@@ -369,10 +370,9 @@ public class resp17 : MonoBehaviour
             // Time.timeScale is 0.
             time += Time.deltaTime;
 
-            // Example: time 75.6 gives minutes 1 and seconds 15.6, and "{0:00}" rounds the
-            // seconds, so the display reads "01 : 16 ".
+            // Example: time 75.6 gives minutes 1 and seconds 15, so the display reads "01 : 15 ".
             float minutes = Mathf.Floor(time / 60);
-            float seconds = time % 60;
+            float seconds = Mathf.Floor(time % 60);
 
             timerText17.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
 

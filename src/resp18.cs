@@ -216,9 +216,11 @@ public class resp18 : MonoBehaviour
     public void pegaResposta()
     {
         // Strips any run of trailing s, S and spaces, so "weights" becomes "WEIGHT". A listed word
-        // that ends in S can never match once the S is stripped.
+        // that ends in S, such as FITNESS, is matched as typed.
         char[] charsToTrim = {'s',' ','S' };
-        iField.text = iField.text.TrimEnd(charsToTrim);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(charsToTrim);
         
 
         // Comparação de maiúsculas e minúsculas
@@ -229,8 +231,8 @@ public class resp18 : MonoBehaviour
 
             // The upper-cased input matches the stored entry only because every entry is upper
             // case.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos18++;
 
             //Limpa o campo para que outra palavra possa ser inserida
@@ -334,9 +336,9 @@ public class resp18 : MonoBehaviour
             // While paused the clock stops adding time, so tempoFinal and the display stay fixed.
             time += Time.deltaTime;
 
-            // Example: time 125.2 gives minutes 2 and seconds 5.2, shown as "02 : 05 ".
+            // Example: time 125.2 gives minutes 2 and seconds 5, shown as "02 : 05 ".
             float minutes = Mathf.Floor(time / 60);
-            float seconds = time % 60;
+            float seconds = Mathf.Floor(time % 60);
 
             timerText18.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
 

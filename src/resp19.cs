@@ -208,10 +208,12 @@ public class resp19 : MonoBehaviour
     /////Verifica se a palavra inserida faz parte da lista de palavras possíveis, se sim ela troca a posição dela de ListaDePalavras para resultadoLista.
     public void pegaResposta()
     {
-        // Strips trailing s, S and spaces, so "ribs" becomes "RIB". Entries that end in S cannot
-        // be reached.
+        // Strips trailing s, S and spaces, so "ribs" becomes "RIB". An entry that ends in S is
+        // matched as typed.
         char[] charsToTrim = {'s',' ','S' };
-        iField.text = iField.text.TrimEnd(charsToTrim);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(charsToTrim);
         
 
         // Comparação de maiúsculas e minúsculas
@@ -221,8 +223,8 @@ public class resp19 : MonoBehaviour
             InputField inString = iField.GetComponent<InputField>();
 
             // Relies on every entry being upper case so that the exact match removes it.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos19++;
 
             //Limpa o campo para que outra palavra possa ser inserida
@@ -328,9 +330,9 @@ public class resp19 : MonoBehaviour
             // The clock follows game time, so it stops while Time.timeScale is 0.
             time += Time.deltaTime;
 
-            // Example: time 59.4 gives minutes 0 and seconds 59.4, shown as "00 : 59 ".
+            // Example: time 59.4 gives minutes 0 and seconds 59, shown as "00 : 59 ".
             float minutes = Mathf.Floor(time / 60);
-            float seconds = time % 60;
+            float seconds = Mathf.Floor(time % 60);
 
             timerText19.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
 

@@ -198,7 +198,9 @@ public class resp2 : MonoBehaviour
         // For example, "cows " becomes "cow", which matches "COW". The trimmed text is also
         // written back into the field.
         char[] charsToTrim = { 's', ' ', 'S' };
-        iField.text = iField.text.TrimEnd(charsToTrim);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(charsToTrim);
 
         // The comparison ignores case, so "Cow" is accepted. Accented letters must still be typed
         // exactly, so "ARVORE" does not match "ÁRVORE".
@@ -208,8 +210,8 @@ public class resp2 : MonoBehaviour
 
             // Works because the stored entries are uppercase. The uppercased input equals the
             // entry that Contains matched.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos2 = pontos2 + 1;
             wrong.SetActive(false);
 
@@ -289,9 +291,9 @@ public class resp2 : MonoBehaviour
         {
             time = time + Time.deltaTime;
 
-            // Example: time 75.4 gives minutes 1 and seconds 15.4, which is shown as "01 : 15".
+            // Example: time 75.4 gives minutes 1 and seconds 15, which is shown as "01 : 15".
             float minutes = Mathf.Floor(time / 60);
-            float seconds = time % 60;
+            float seconds = Mathf.Floor(time % 60);
 
             timerText2.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
         }

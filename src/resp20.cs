@@ -182,15 +182,17 @@ public class resp20 : MonoBehaviour
         // Trailing 's', 'S' and spaces are stripped so that plurals match. For example, "eggs"
         // becomes "egg", which matches "EGG".
         char[] charsToTrim = { 's', ' ', 'S' };
-        iField.text = iField.text.TrimEnd(charsToTrim);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(charsToTrim);
 
         // Case is ignored, but accents are not, so "AGUA" does not match "ÁGUA".
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
             InputField texto = iField.GetComponent<InputField>();
 
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos20 += 1;
             iField.text = string.Empty;
             wrong.SetActive(false);
@@ -269,9 +271,9 @@ public class resp20 : MonoBehaviour
         {
             time = time + Time.deltaTime;
 
-            // Example: time 130.2 gives minutes 2 and seconds 10.2, which is shown as "02 : 10".
+            // Example: time 130.2 gives minutes 2 and seconds 10, which is shown as "02 : 10".
             float minutes = Mathf.Floor(time / 60);
-            float seconds = time % 60;
+            float seconds = Mathf.Floor(time % 60);
 
             timerText20.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
         }

@@ -100,8 +100,8 @@ public class resp21 : MonoBehaviour
         ListaDePalavras.Add("PUBLIC TRANSPORTATION");
         ListaDePalavras.Add("TRAIN STATION");
         ListaDePalavras.Add("ROAD");
-        ListaDePalavras.Add("RUNAWAY");
-        ListaDePalavras.Add("TAXYWAY");
+        ListaDePalavras.Add("RUNWAY");
+        ListaDePalavras.Add("TAXIWAY");
         ListaDePalavras.Add("APRON");
         ListaDePalavras.Add("TERMINAL");
         ListaDePalavras.Add("TICKET");
@@ -196,7 +196,9 @@ public class resp21 : MonoBehaviour
         // Trailing 's', 'S' and spaces are removed so plurals match. For example, "gates" becomes
         // "gate". Multi-word entries are matched as typed, including their inner spaces.
         char[] charsToTrim = { 's', ' ', 'S' };
-        iField.text = iField.text.TrimEnd(charsToTrim);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(charsToTrim);
 
         // The match ignores case only. Hyphens and accents must be exact.
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
@@ -205,8 +207,8 @@ public class resp21 : MonoBehaviour
 
             // The uppercased input equals the stored uppercase entry, so exactly the matched item
             // is removed.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos21 += 1;
             iField.text = string.Empty;
             wrong.SetActive(false);
@@ -285,10 +287,9 @@ public class resp21 : MonoBehaviour
         {
             time = time + Time.deltaTime;
 
-            // Example: time 61.7 gives minutes 1 and seconds 1.7, which is shown as "01 : 02"
-            // because the format rounds seconds.
+            // Example: time 61.7 gives minutes 1 and seconds 1, which is shown as "01 : 01".
             float minutes = Mathf.Floor(time / 60);
-            float seconds = time % 60;
+            float seconds = Mathf.Floor(time % 60);
 
             timerText21.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
         }

@@ -139,7 +139,9 @@ public class resp3 : MonoBehaviour
     {
         // Removes any trailing run of s, S and spaces so plurals match the singular entries. For
         // example, "Nurses " becomes "Nurse". The trimmed text is written back into the field.
-        iField.text = iField.text.TrimEnd('s', ' ', 'S');
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd('s', ' ', 'S');
 
         // Matching ignores case, so "nurse" matches "NURSE".
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
@@ -148,8 +150,8 @@ public class resp3 : MonoBehaviour
 
             // The stored entries are upper case, so the upper-cased input is what gets removed and
             // recorded.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
 
             pontos3++;
             wrong.SetActive(false);
@@ -237,7 +239,7 @@ public class resp3 : MonoBehaviour
         {
             time = time + Time.deltaTime;
             float minutes = Mathf.Floor(time / 60);
-            float seconds = (time % 60);
+            float seconds = Mathf.Floor(time % 60);
             timerText3.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
         }
 

@@ -135,7 +135,9 @@ public class resp4 : MonoBehaviour
     {
         // Removes trailing s, S and spaces in any mix so plurals match. For example, "Clowns"
         // becomes "Clown".
-        iField.text = iField.text.TrimEnd('s', ' ', 'S');
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd('s', ' ', 'S');
 
         // The lookup ignores case. The Remove and Add that follow use the upper-cased text,
         // matching how the entries are stored.
@@ -143,8 +145,8 @@ public class resp4 : MonoBehaviour
         {
             var InputField = iField.GetComponent<InputField>();
 
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
 
             // Clearing the field here lets the player type the next answer straight away.
             iField.text = string.Empty;
@@ -233,7 +235,7 @@ public class resp4 : MonoBehaviour
         {
             time = time + Time.deltaTime;
             float minutes = Mathf.Floor(time / 60);
-            float seconds = (time % 60);
+            float seconds = Mathf.Floor(time % 60);
             timerText4.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
         }
 

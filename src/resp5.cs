@@ -114,8 +114,7 @@ public class resp5 : MonoBehaviour
      }
 
     /// <summary>
-    /// The Portuguese list holds DETERGENTE twice. Because Remove deletes only one copy, that word
-    /// can score two times.
+    /// The Portuguese list holds DETERGENTE twice. A hit removes every copy, so it scores once.
     /// </summary>
     private void listaoDePalavrasPTbr()
     {
@@ -143,7 +142,9 @@ public class resp5 : MonoBehaviour
 
         // Drops trailing s, S and spaces so plurals count. For example, "Forks" becomes "Fork" and
         // "PANELAS" becomes "PANELA".
-        iField.text = iField.text.TrimEnd('s', ' ', 'S');
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd('s', ' ', 'S');
 
         // Case is ignored here. Removal and recording use the upper-case form, which is how the
         // entries are stored.
@@ -151,8 +152,8 @@ public class resp5 : MonoBehaviour
         {
             var InputField = iField.GetComponent<InputField>();
 
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.RemoveAll(p => p == iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos5++;
             wrong.SetActive(false);
             iField.text = string.Empty;
@@ -238,7 +239,7 @@ public class resp5 : MonoBehaviour
         {
             time = time + Time.deltaTime;
             float minutes = Mathf.Floor(time / 60);
-            float seconds = (time % 60);
+            float seconds = Mathf.Floor(time % 60);
             timerText5.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
         }
 

@@ -173,11 +173,13 @@ public class resp6 : MonoBehaviour
     public void pegaResposta()
     {
         // Trailing 's', 'S' and spaces are all cut off, however many there are, so "GRAVES"
-        // matches "GRAVE". This also turns "CORPSE" into "CORPSE" only because it ends in 'E'; a
-        // listed word that itself ends in 'S' could never be matched.
+        // matches "GRAVE". A listed word that itself ends in 'S', such as TUMULUS, is matched as
+        // typed.
         char[] trimmer = new [] { 's', ' ', 'S' };
 
-        iField.text = iField.text.TrimEnd(trimmer);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(trimmer);
 
        // The match ignores case, but the removal below uses ToUpper and exact comparison. This
        // works only because every listed word is stored in upper case.
@@ -187,8 +189,8 @@ public class resp6 : MonoBehaviour
             
             // Removing the word stops the same answer from scoring twice; typing it again is then
             // counted as wrong.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos6++;
             wrong.SetActive(false);
 
@@ -289,9 +291,8 @@ public class resp6 : MonoBehaviour
             time += Time.deltaTime;
 
             float minutos = Mathf.Floor(time / 60);
-            // For example, time 67.4 gives 1 minute and 7.4 seconds, shown as "01 : 07". The
-            // format rounds, so 59.6 seconds can show as "60".
-            float segundos = (time % 60);
+            // For example, time 67.4 gives 1 minute and 7 seconds, shown as "01 : 07".
+            float segundos = Mathf.Floor(time % 60);
 
             timerText6.text = string.Format("{0:00} : {1:00} ", minutos, segundos); 
 

@@ -163,11 +163,13 @@ public class resp7 : MonoBehaviour
 
     public void pegaResposta()
     {
-        // Trailing 's', 'S' and spaces are cut off, so plurals match the singular words. Answers
-        // must therefore be listed without a final S.
+        // Trailing 's', 'S' and spaces are cut off, so plurals match the singular words. A listed
+        // word that ends in S is matched as typed.
         char[] trimmer = new[] { 's', ' ', 'S' };
 
-        iField.text = iField.text.TrimEnd(trimmer);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(trimmer);
 
         // The match ignores case, while Remove compares exactly after ToUpper. This relies on
         // every listed word being stored in upper case.
@@ -176,8 +178,8 @@ public class resp7 : MonoBehaviour
             var inpF = iField.GetComponent<InputField>();
 
             // A used word is removed, so repeating it is treated as wrong.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos7++;
             wrong.SetActive(false);
 
@@ -273,7 +275,7 @@ public class resp7 : MonoBehaviour
 
             float minutos = Mathf.Floor(time / 60);
             // For example, 125.2 seconds is shown as "02 : 05".
-            float segundos = (time % 60);
+            float segundos = Mathf.Floor(time % 60);
 
             timerText7.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
 

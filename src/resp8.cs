@@ -169,7 +169,9 @@ public class resp8 : MonoBehaviour
         // "SCISSOR".
         char[] trimmer = new[] { 's', ' ', 'S' };
 
-        iField.text = iField.text.TrimEnd(trimmer);
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(trimmer);
 
         // The match ignores case, but Remove compares exactly after ToUpper. This depends on every
         // listed word being stored in upper case.
@@ -178,8 +180,8 @@ public class resp8 : MonoBehaviour
             var inpF = iField.GetComponent<InputField>();
 
             // A removed word cannot score again, so a repeated answer shows the wrong marker.
-            ListaDePalavras.Remove(iField.text.ToUpper());
-            resultadoLista.Add(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos8++;
             iField.text = string.Empty;
             wrong.SetActive(false);
@@ -273,8 +275,8 @@ public class resp8 : MonoBehaviour
             time += Time.deltaTime;
 
             float minutos = Mathf.Floor(time / 60);
-            // For example, 42.7 seconds is shown as "00 : 43", because the format rounds.
-            float segundos = (time % 60);
+            // For example, 42.7 seconds is shown as "00 : 42".
+            float segundos = Mathf.Floor(time % 60);
 
             timerText8.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
             

@@ -185,16 +185,18 @@ public class resp9 : MonoBehaviour
     {
         // Strips any trailing run of 's', 'S' and spaces so plurals match. For example, "DRUMS "
         // becomes "DRUM".
-        iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' });
+        iField.text = iField.text.TrimEnd(' ');
+        if (!ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
+            iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' });
 
         // The match ignores case, but Remove below is case-sensitive. It relies on every stored
         // entry being upper case.
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
             iField.GetComponent<InputField>();
-            ListaDePalavras.Remove(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
 
-            resultadoLista.Add(iField.text.ToUpper());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos9++;
 
             iField.text = string.Empty;
@@ -289,8 +291,8 @@ public class resp9 : MonoBehaviour
             // not advanced past the text just saved.
             time = time + Time.deltaTime;
             float minutos = Mathf.Floor(time / 60);
-            // For example, time 75.4 gives minutos 1 and segundos 15.4, shown as "01 : 15".
-            float segundos = time % 60;
+            // For example, time 75.4 gives minutos 1 and segundos 15, shown as "01 : 15".
+            float segundos = Mathf.Floor(time % 60);
             timerText9.text = string.Format("{0:00} : {1:00} ", minutos, segundos);
 
         }

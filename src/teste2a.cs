@@ -70,9 +70,9 @@ public class teste2a : MonoBehaviour
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
             iField.GetComponent<InputField>();
-            ListaDePalavras.Remove(iField.text.ToUpper());
+            ListaDePalavras.Remove(iField.text.ToUpperInvariant());
 
-            resultadoLista.Add(iField.text.ToUpper());
+            resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos1++;
 
             // Print the list.

@@ -46,9 +46,9 @@ public class JogoTests
     {
         var nome = "resp" + fase;
         Run($"load {nome} dicas comandosJogo");
-        // Words listed once, that a trailing s or space does not end.
+        // Words listed once, those that end in S first.
         var palavras = Palavras(fase).GroupBy(p => p).Where(g => g.Count() == 1).Select(g => g.Key)
-            .Where(p => p == p.TrimEnd('s', ' ', 'S') && p == p.ToUpper()).Take(alvo).ToList();
+            .Where(p => p == p.ToUpper()).OrderBy(p => !p.EndsWith("S")).Take(alvo).ToList();
         Assert.Equal(alvo, palavras.Count);
         var errado = cena.Get<GameObject>(nome + ".wrong");
         for (int i = 0; i < alvo; i++)
@@ -56,8 +56,8 @@ public class JogoTests
             // An unlisted answer, then a repeated one, shows the wrong marker.
             Run("type " + (i == 0 ? "XYZW" : palavras[i - 1]), "pegaResposta");
             Assert.True(errado.activeSelf);
-            // Case is ignored and a trailing s and spaces are cut.
-            Run("type " + palavras[i].ToLower() + "s ", "pegaResposta", "frame 1");
+            // Case is ignored and a trailing s and spaces are cut, but a listed final S stays.
+            Run("type " + palavras[i].ToLower() + (palavras[i].EndsWith("S") ? " " : "s "), "pegaResposta", "frame 1");
             Assert.False(errado.activeSelf);
             Assert.Equal("", cena.Get<InputField>(nome + ".iField").text);
             Assert.Equal(palavras[i], cena.Get<Text>(nome + ".respostas" + (i + 1)).text);
@@ -93,12 +93,13 @@ public class JogoTests
 
     public static IEnumerable<object[]> Fases => Enumerable.Range(1, 21).Select(n => new object[] { n });
 
+    public static IEnumerable<object[]> FasesEIdiomas => Fases.SelectMany(f => new[] { new[] { f[0], true }, new[] { f[0], false } });
+
     [Theory]
-    [MemberData(nameof(Fases))]
-    public void Round_finishes_at_its_target(int fase)
+    [MemberData(nameof(FasesEIdiomas))]
+    public void Round_finishes_at_its_target(int fase, bool ingles)
     {
-        // Odd stages in English and Berserk, even ones in Portuguese and Normal.
-        var ingles = fase % 2 == 1;
+        // English in Berserk, Portuguese in Normal.
         var alvo = ingles ? 15 : 8;
         Run(Menu, "Dropdown_IndexChanged " + (ingles ? 1 : 2), "Dropdown_DifChanged " + (ingles ? 2 : 1), "frame");
         Jogar(fase, alvo);
