@@ -198,7 +198,6 @@ public class resp1 : MonoBehaviour
 		{
 			//palavra correta
 
-			iField.GetComponent<InputField>();
 			// Stores the uppercased form. Remove is case-sensitive, so it only deletes an entry
 			// whose case matches the uppercased input; all listed words are already uppercase.
 			resultadoLista.Add(iField.text.ToUpperInvariant());

@@ -183,7 +183,6 @@ public class resp10 : MonoBehaviour
 		{
 			//palavra correta
 
-			iField.GetComponent<InputField>();
 			// The case-sensitive Remove works because every list entry is stored in uppercase.
 			ListaDePalavras.RemoveAll(p => p == iField.text.ToUpperInvariant());
 			resultadoLista.Add(iField.text.ToUpperInvariant());

@@ -228,7 +228,6 @@ public class resp14 : MonoBehaviour
         // "LEAO" does not match LEÃO.
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            iField.GetComponent<InputField>();
             // The text is uppercased to match the uppercase stored entry, since Remove uses exact
             // comparison.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());

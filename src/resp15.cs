@@ -192,7 +192,6 @@ public class resp15 : MonoBehaviour
             iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' }); // para tratar plural
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            iField.GetComponent<InputField>();
             // The remove uses exact case, and the stored entries are uppercase, so the answer is
             // uppercased first.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());

@@ -171,7 +171,6 @@ public class resp16 : MonoBehaviour
             iField.text = iField.text.TrimEnd(new char[] { 's', ' ', 'S' }); // para tratar plural
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            iField.GetComponent<InputField>();
             // The stored entries are uppercase and Remove is case-sensitive, so the answer is
             // uppercased to match.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());

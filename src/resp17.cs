@@ -259,8 +259,6 @@ public class resp17 : MonoBehaviour
         bool contains = ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase);
         if (contains)
         {
-            InputField inString = iField.GetComponent<InputField>();
-
             // Every equal entry is taken out, so a word listed twice does not score again.
             ListaDePalavras.RemoveAll(p => p == iField.text.ToUpperInvariant());
             resultadoLista.Add(iField.text.ToUpperInvariant());

@@ -227,8 +227,6 @@ public class resp18 : MonoBehaviour
         bool contains = ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase);
         if (contains)
         {
-            InputField inString = iField.GetComponent<InputField>();
-
             // The upper-cased input matches the stored entry only because every entry is upper
             // case.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());

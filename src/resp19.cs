@@ -220,8 +220,6 @@ public class resp19 : MonoBehaviour
         bool contains = ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase);
         if (contains)
         {
-            InputField inString = iField.GetComponent<InputField>();
-
             // Relies on every entry being upper case so that the exact match removes it.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());
             resultadoLista.Add(iField.text.ToUpperInvariant());

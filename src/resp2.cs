@@ -206,8 +206,6 @@ public class resp2 : MonoBehaviour
         // exactly, so "ARVORE" does not match "ÁRVORE".
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            InputField texto = iField.GetComponent<InputField>();
-
             // Works because the stored entries are uppercase. The uppercased input equals the
             // entry that Contains matched.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());

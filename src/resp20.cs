@@ -189,8 +189,6 @@ public class resp20 : MonoBehaviour
         // Case is ignored, but accents are not, so "AGUA" does not match "ÁGUA".
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            InputField texto = iField.GetComponent<InputField>();
-
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());
             resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos20 += 1;

@@ -203,8 +203,6 @@ public class resp21 : MonoBehaviour
         // The match ignores case only. Hyphens and accents must be exact.
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            InputField texto = iField.GetComponent<InputField>();
-
             // The uppercased input equals the stored uppercase entry, so exactly the matched item
             // is removed.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());

@@ -146,8 +146,6 @@ public class resp3 : MonoBehaviour
         // Matching ignores case, so "nurse" matches "NURSE".
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            var InputField = iField.GetComponent<InputField>();
-
             // The stored entries are upper case, so the upper-cased input is what gets removed and
             // recorded.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());

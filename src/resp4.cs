@@ -143,8 +143,6 @@ public class resp4 : MonoBehaviour
         // matching how the entries are stored.
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            var InputField = iField.GetComponent<InputField>();
-
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());
             resultadoLista.Add(iField.text.ToUpperInvariant());
 

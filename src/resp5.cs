@@ -150,8 +150,6 @@ public class resp5 : MonoBehaviour
         // entries are stored.
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            var InputField = iField.GetComponent<InputField>();
-
             ListaDePalavras.RemoveAll(p => p == iField.text.ToUpperInvariant());
             resultadoLista.Add(iField.text.ToUpperInvariant());
             pontos5++;

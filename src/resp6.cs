@@ -185,8 +185,6 @@ public class resp6 : MonoBehaviour
        // works only because every listed word is stored in upper case.
        if (ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase))
         {
-            var inpF = iField.GetComponent<InputField>();
-            
             // Removing the word stops the same answer from scoring twice; typing it again is then
             // counted as wrong.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());

@@ -175,8 +175,6 @@ public class resp7 : MonoBehaviour
         // every listed word being stored in upper case.
         if (ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase))
         {
-            var inpF = iField.GetComponent<InputField>();
-
             // A used word is removed, so repeating it is treated as wrong.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());
             resultadoLista.Add(iField.text.ToUpperInvariant());

@@ -177,8 +177,6 @@ public class resp8 : MonoBehaviour
         // listed word being stored in upper case.
         if (ListaDePalavras.Contains(iField.text, System.StringComparer.OrdinalIgnoreCase))
         {
-            var inpF = iField.GetComponent<InputField>();
-
             // A removed word cannot score again, so a repeated answer shows the wrong marker.
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());
             resultadoLista.Add(iField.text.ToUpperInvariant());

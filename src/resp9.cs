@@ -193,7 +193,6 @@ public class resp9 : MonoBehaviour
         // entry being upper case.
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            iField.GetComponent<InputField>();
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());
 
             resultadoLista.Add(iField.text.ToUpperInvariant());

@@ -69,7 +69,6 @@ public class teste2a : MonoBehaviour
         // Unlike the quiz stage, no trailing characters are trimmed, so "A " does not match.
         if (ListaDePalavras.Contains(iField.text, StringComparer.OrdinalIgnoreCase))
         {
-            iField.GetComponent<InputField>();
             ListaDePalavras.Remove(iField.text.ToUpperInvariant());
 
             resultadoLista.Add(iField.text.ToUpperInvariant());
