@@ -251,9 +251,6 @@ public class resp1 : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		bool set;
-		set = true;
-
 		// Normal mode ends at 8 points and every other code ends at 15. Equality is used because
 		// pontos1 rises one step at a time.
 		if (dificuldade == 13 || dificuldade == 23)
@@ -277,19 +274,19 @@ public class resp1 : MonoBehaviour
 
 		// Lingua must be 100 to 102 for the finish to unlock the next button and save
 		// "terminouTemp".
-		if (SetaOK.activeSelf == set && lingua == 100)
+		if (SetaOK.activeSelf && lingua == 100)
 		{
 			congrats.text = " Congrats!!";
 			BtnProxima.interactable = true;
 			PlayerPrefs.SetInt("terminouTemp", 1);
 		}
-		if (SetaOK.activeSelf == set && lingua == 101)
+		if (SetaOK.activeSelf && lingua == 101)
 		{
 			congrats.text = " Parabéns!!";
 			BtnProxima.interactable = true;
 			PlayerPrefs.SetInt("terminouTemp", 1);
 		}
-		if (SetaOK.activeSelf == set && lingua == 102)
+		if (SetaOK.activeSelf && lingua == 102)
 		{
 			congrats.text = " Congratulazioni!!";
 			BtnProxima.interactable = true;

@@ -237,10 +237,9 @@ public class resp11 : MonoBehaviour
         pauseTimer = true;
         tempoFinal = time;
         timerText11.color = Color.yellow;
-        string auxilio = timerText11.text;
         // Called every frame once the goal is met, so this key is rewritten each frame. The text
         // stops changing once pauseTimer is set.
-        PlayerPrefs.SetString("tempoProv11", auxilio); //tempo provisório
+        PlayerPrefs.SetString("tempoProv11", timerText11.text); //tempo provisório
     }
 
     void Update()

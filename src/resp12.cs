@@ -219,8 +219,7 @@ public class resp12 : MonoBehaviour
         pauseTimer = true;
         tempoFinal = time;
         timerText12.color = Color.yellow;
-        string auxilio = timerText12.text;
-        PlayerPrefs.SetString("tempoProv12", auxilio); //tempo provisório
+        PlayerPrefs.SetString("tempoProv12", timerText12.text); //tempo provisório
     }
 
     void Update()

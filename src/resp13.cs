@@ -215,8 +215,7 @@ public class resp13 : MonoBehaviour
         pauseTimer = true;
         tempoFinal = time;
         timerText13.color = Color.yellow;
-        string auxilio = timerText13.text;
-        PlayerPrefs.SetString("tempoProv13", auxilio); //tempo provisório
+        PlayerPrefs.SetString("tempoProv13", timerText13.text); //tempo provisório
     }
 
     void Update()

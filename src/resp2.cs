@@ -246,7 +246,6 @@ public class resp2 : MonoBehaviour
 
     void Update()
     {
-        bool tttS = true;
         // The else branch covers every code other than 13 and 23, including unknown ones. Those
         // require 15 answers.
         if (dificuldade == 13 || dificuldade == 23)
@@ -267,19 +266,19 @@ public class resp2 : MonoBehaviour
         }
         // Only lingua codes 100, 101 and 102 have a message. For any other code the round stops,
         // but Next stays disabled and nothing is saved to "terminouTemp2".
-        if (SetaOK.activeSelf == tttS & lingua == 100)
+        if (SetaOK.activeSelf & lingua == 100)
         {
             congrats.text = " Congrats!!";
             BtnProxima.interactable = true;
             PlayerPrefs.SetInt("terminouTemp2", 2);
         }
-        if (SetaOK.activeSelf == tttS & lingua == 101)
+        if (SetaOK.activeSelf & lingua == 101)
         {
             congrats.text = " Parabéns!!";
             BtnProxima.interactable = true;
             PlayerPrefs.SetInt("terminouTemp2", 2);
         }
-        if (SetaOK.activeSelf == tttS & lingua == 102)
+        if (SetaOK.activeSelf & lingua == 102)
         {
             congrats.text = " Congratulazioni!!";
             BtnProxima.interactable = true;
