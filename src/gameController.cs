@@ -15,7 +15,7 @@ public class gameController : MonoBehaviour
     private void Awake()
     {
         // The int overload of Random.Range excludes the max, so 51 gives the 0 to 50 of the prompt.
-        num = (Random.Range(0, 51));
+        num = Random.Range(0, 51);
         text.text = " Escolha um numero entre 0 e 50";
     }
 

@@ -337,7 +337,7 @@ public class resp17 : MonoBehaviour
         if (SetaOK.activeSelf && lingua == 100) // INGLES
         {
             congrats.text = " Congrats!!";
-            BtnProxima.interactable = true; ;//Habilita a seta para a próxima fase
+            BtnProxima.interactable = true; //Habilita a seta para a próxima fase
             // The stored value is the stage number. It is saved only when lingua is 100, 101 or
             // 102.
             PlayerPrefs.SetInt("terminouTemp17", 17);
@@ -346,14 +346,14 @@ public class resp17 : MonoBehaviour
         if (SetaOK.activeSelf && lingua == 101) 
         {
             congrats.text = " Parabéns!!";
-            BtnProxima.interactable = true; ;//Habilita a seta para a próxima fase
+            BtnProxima.interactable = true; //Habilita a seta para a próxima fase
             PlayerPrefs.SetInt("terminouTemp17", 17);
         }
         //IT
         if (SetaOK.activeSelf && lingua == 102) 
         {
             congrats.text = " Congratulazioni!!";
-            BtnProxima.interactable = true; ;//Habilita a seta para a próxima fase
+            BtnProxima.interactable = true; //Habilita a seta para a próxima fase
             PlayerPrefs.SetInt("terminouTemp17", 17);
         }
 

@@ -306,21 +306,21 @@ public class resp18 : MonoBehaviour
         if (SetaOK.activeSelf && lingua == 100) // INGLES
         {
             congrats.text = " Congrats!!";
-            BtnProxima.interactable = true; ;//Habilita a seta para a próxima fase
+            BtnProxima.interactable = true; //Habilita a seta para a próxima fase
             PlayerPrefs.SetInt("terminouTemp18", 18);
         }
         //PTBR
         if (SetaOK.activeSelf && lingua == 101) 
         {
             congrats.text = " Parabéns!!";
-            BtnProxima.interactable = true; ;//Habilita a seta para a próxima fase
+            BtnProxima.interactable = true; //Habilita a seta para a próxima fase
             PlayerPrefs.SetInt("terminouTemp18", 18);
         }
         //IT
         if (SetaOK.activeSelf && lingua == 102) 
         {
             congrats.text = " Congratulazioni!!";
-            BtnProxima.interactable = true; ;//Habilita a seta para a próxima fase
+            BtnProxima.interactable = true; //Habilita a seta para a próxima fase
             PlayerPrefs.SetInt("terminouTemp18", 18);
         }
 

@@ -300,21 +300,21 @@ public class resp19 : MonoBehaviour
         if (SetaOK.activeSelf && lingua == 100) // INGLES
         {
             congrats.text = " Congrats!!";
-            BtnProxima.interactable = true; ;//Habilita a seta para a próxima fase
+            BtnProxima.interactable = true; //Habilita a seta para a próxima fase
             PlayerPrefs.SetInt("terminouTemp19", 19);
         }
         //PTBR
         if (SetaOK.activeSelf && lingua == 101) 
         {
             congrats.text = " Parabéns!!";
-            BtnProxima.interactable = true; ;//Habilita a seta para a próxima fase
+            BtnProxima.interactable = true; //Habilita a seta para a próxima fase
             PlayerPrefs.SetInt("terminouTemp19", 19);
         }
         //IT
         if (SetaOK.activeSelf && lingua == 102) 
         {
             congrats.text = " Congratulazioni!!";
-            BtnProxima.interactable = true; ;//Habilita a seta para a próxima fase
+            BtnProxima.interactable = true; //Habilita a seta para a próxima fase
             PlayerPrefs.SetInt("terminouTemp19", 19);
         }
 
