@@ -30,7 +30,6 @@ public class trofeu : MonoBehaviour
     public GameObject trofeuInicio10;
     public GameObject trofeuInicio11;
 
-    private string tempo;
     private string tempo1;
     private string tempo2;
     private string tempo3;
@@ -41,6 +40,7 @@ public class trofeu : MonoBehaviour
     private string tempo8;
     private string tempo9;
     private string tempo10;
+    private string tempo11;
 
     public Text textoTempo1;
     public Text textoTempo2;
@@ -85,26 +85,24 @@ public class trofeu : MonoBehaviour
         termi10 = PlayerPrefs.GetInt("terminouTemp10");
         termi11 = PlayerPrefs.GetInt("terminouTemp11");
 
-        // Field names run one behind the keys: tempo holds "tempoProv1" and tempo8 holds
-        // "tempoProv9". Each is shown in the textoTempo with the key's number.
-        tempo = PlayerPrefs.GetString("tempoProv1");
-        tempo1 = PlayerPrefs.GetString("tempoProv2");
-        tempo2 = PlayerPrefs.GetString("tempoProv3");
-        tempo3 = PlayerPrefs.GetString("tempoProv4");
-        tempo4 = PlayerPrefs.GetString("tempoProv5");
-        tempo5 = PlayerPrefs.GetString("tempoProv6");
-        tempo6 = PlayerPrefs.GetString("tempoProv7");
-        tempo7 = PlayerPrefs.GetString("tempoProv8");
-        tempo8 = PlayerPrefs.GetString("tempoProv9");
-        tempo9 = PlayerPrefs.GetString("tempoProv10");
-        tempo10 = PlayerPrefs.GetString("tempoProv11");
+        tempo1 = PlayerPrefs.GetString("tempoProv1");
+        tempo2 = PlayerPrefs.GetString("tempoProv2");
+        tempo3 = PlayerPrefs.GetString("tempoProv3");
+        tempo4 = PlayerPrefs.GetString("tempoProv4");
+        tempo5 = PlayerPrefs.GetString("tempoProv5");
+        tempo6 = PlayerPrefs.GetString("tempoProv6");
+        tempo7 = PlayerPrefs.GetString("tempoProv7");
+        tempo8 = PlayerPrefs.GetString("tempoProv8");
+        tempo9 = PlayerPrefs.GetString("tempoProv9");
+        tempo10 = PlayerPrefs.GetString("tempoProv10");
+        tempo11 = PlayerPrefs.GetString("tempoProv11");
 
         // Each flag must equal its own stage number; stage 9, for example, writes 9 to
         // "terminouTemp9". Any other value counts as not finished.
         if (termi == 1)
         {
             trofeuInicio.SetActive(true);
-            textoTempo1.text = tempo;
+            textoTempo1.text = tempo1;
         }
         else
         {
@@ -115,7 +113,7 @@ public class trofeu : MonoBehaviour
         if (termi2 == 2)
         {
             trofeuInicio2.SetActive(true);
-            textoTempo2.text = tempo1;
+            textoTempo2.text = tempo2;
         }
         else
         {
@@ -125,7 +123,7 @@ public class trofeu : MonoBehaviour
         if (termi3 == 3)
         {
             trofeuInicio3.SetActive(true);
-            textoTempo3.text = tempo2;
+            textoTempo3.text = tempo3;
         }
         else
         {
@@ -136,7 +134,7 @@ public class trofeu : MonoBehaviour
         if (termi4 == 4)
         {
             trofeuInicio4.SetActive(true);
-            textoTempo4.text = tempo3;
+            textoTempo4.text = tempo4;
         }
         else
         {
@@ -146,7 +144,7 @@ public class trofeu : MonoBehaviour
         if (termi5 == 5)
         {
             trofeuInicio5.SetActive(true);
-            textoTempo5.text = tempo4;
+            textoTempo5.text = tempo5;
         }
         else
         {
@@ -156,7 +154,7 @@ public class trofeu : MonoBehaviour
         if (termi6 == 6)
         {
             trofeuInicio6.SetActive(true);
-            textoTempo6.text = tempo5;
+            textoTempo6.text = tempo6;
         }
         else
         {
@@ -166,7 +164,7 @@ public class trofeu : MonoBehaviour
         if (termi7 == 7)
         {
             trofeuInicio7.SetActive(true);
-            textoTempo7.text = tempo6;
+            textoTempo7.text = tempo7;
         }
         else
         {
@@ -176,7 +174,7 @@ public class trofeu : MonoBehaviour
         if (termi8 == 8)
         {
             trofeuInicio8.SetActive(true);
-            textoTempo8.text = tempo7;
+            textoTempo8.text = tempo8;
         }
         else
         {
@@ -186,7 +184,7 @@ public class trofeu : MonoBehaviour
         if (termi9 == 9)
         {
             trofeuInicio9.SetActive(true);
-            textoTempo9.text = tempo8;
+            textoTempo9.text = tempo9;
         }
         else
         {
@@ -196,7 +194,7 @@ public class trofeu : MonoBehaviour
         if (termi10 == 10)
         {
             trofeuInicio10.SetActive(true);
-            textoTempo10.text = tempo9;
+            textoTempo10.text = tempo10;
         }
         else
         {
@@ -206,7 +204,7 @@ public class trofeu : MonoBehaviour
         if (termi11 == 11)
         {
             trofeuInicio11.SetActive(true);
-            textoTempo11.text = tempo10;
+            textoTempo11.text = tempo11;
         }
         else
         {

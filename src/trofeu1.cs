@@ -28,7 +28,6 @@ public class trofeu1 : MonoBehaviour
     public GameObject trofeuInicio20;
     public GameObject trofeuInicio21;
 
-    private string tempo11;
     private string tempo12;
     private string tempo13;
     private string tempo14;
@@ -38,6 +37,7 @@ public class trofeu1 : MonoBehaviour
     private string tempo18;
     private string tempo19;
     private string tempo20;
+    private string tempo21;
 
 
     public Text textoTempo12;
@@ -79,24 +79,23 @@ public class trofeu1 : MonoBehaviour
         termi20 = PlayerPrefs.GetInt("terminouTemp20");
         termi21 = PlayerPrefs.GetInt("terminouTemp21");
 
-        // Names run one behind the keys: tempo11 holds "tempoProv12" and is shown in textoTempo12.
-        tempo11 = PlayerPrefs.GetString("tempoProv12");
-        tempo12 = PlayerPrefs.GetString("tempoProv13");
-        tempo13 = PlayerPrefs.GetString("tempoProv14");
-        tempo14 = PlayerPrefs.GetString("tempoProv15");
-        tempo15 = PlayerPrefs.GetString("tempoProv16");
-        tempo16 = PlayerPrefs.GetString("tempoProv17");
-        tempo17 = PlayerPrefs.GetString("tempoProv18");
-        tempo18 = PlayerPrefs.GetString("tempoProv19");
-        tempo19 = PlayerPrefs.GetString("tempoProv20");
-        tempo20 = PlayerPrefs.GetString("tempoProv21");
+        tempo12 = PlayerPrefs.GetString("tempoProv12");
+        tempo13 = PlayerPrefs.GetString("tempoProv13");
+        tempo14 = PlayerPrefs.GetString("tempoProv14");
+        tempo15 = PlayerPrefs.GetString("tempoProv15");
+        tempo16 = PlayerPrefs.GetString("tempoProv16");
+        tempo17 = PlayerPrefs.GetString("tempoProv17");
+        tempo18 = PlayerPrefs.GetString("tempoProv18");
+        tempo19 = PlayerPrefs.GetString("tempoProv19");
+        tempo20 = PlayerPrefs.GetString("tempoProv20");
+        tempo21 = PlayerPrefs.GetString("tempoProv21");
 
 
         // The flag must equal 12 exactly, because each stage writes its own number as the value.
         if (termi12 == 12)
         {
             trofeuInicio12.SetActive(true);
-            textoTempo12.text = tempo11;
+            textoTempo12.text = tempo12;
         }
         else
         {
@@ -107,7 +106,7 @@ public class trofeu1 : MonoBehaviour
         if (termi13 == 13)
         {
             trofeuInicio13.SetActive(true);
-            textoTempo13.text = tempo12;
+            textoTempo13.text = tempo13;
         }
         else
         {
@@ -117,7 +116,7 @@ public class trofeu1 : MonoBehaviour
         if (termi14 == 14)
         {
             trofeuInicio14.SetActive(true);
-            textoTempo14.text = tempo13;
+            textoTempo14.text = tempo14;
         }
         else
         {
@@ -128,7 +127,7 @@ public class trofeu1 : MonoBehaviour
         if (termi15 == 15)
         {
             trofeuInicio15.SetActive(true);
-            textoTempo15.text = tempo14;
+            textoTempo15.text = tempo15;
         }
         else
         {
@@ -138,7 +137,7 @@ public class trofeu1 : MonoBehaviour
         if (termi16 == 16)
         {
             trofeuInicio16.SetActive(true);
-            textoTempo16.text = tempo15;
+            textoTempo16.text = tempo16;
         }
         else
         {
@@ -148,7 +147,7 @@ public class trofeu1 : MonoBehaviour
         if (termi17 == 17)
         {
             trofeuInicio17.SetActive(true);
-            textoTempo17.text = tempo16;
+            textoTempo17.text = tempo17;
         }
         else
         {
@@ -158,7 +157,7 @@ public class trofeu1 : MonoBehaviour
         if (termi18 == 18)
         {
             trofeuInicio18.SetActive(true);
-            textoTempo18.text = tempo17;
+            textoTempo18.text = tempo18;
         }
         else
         {
@@ -168,7 +167,7 @@ public class trofeu1 : MonoBehaviour
         if (termi19 == 19)
         {
             trofeuInicio19.SetActive(true);
-            textoTempo19.text = tempo18;
+            textoTempo19.text = tempo19;
         }
         else
         {
@@ -178,7 +177,7 @@ public class trofeu1 : MonoBehaviour
         if (termi20 == 20)
         {
             trofeuInicio20.SetActive(true);
-            textoTempo20.text = tempo19;
+            textoTempo20.text = tempo20;
         }
         else
         {
@@ -188,7 +187,7 @@ public class trofeu1 : MonoBehaviour
         if (termi21 == 21)
         {
             trofeuInicio21.SetActive(true);
-            textoTempo21.text = tempo20;
+            textoTempo21.text = tempo21;
         }
         else
         {
